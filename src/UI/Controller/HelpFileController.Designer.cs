@@ -1,0 +1,47 @@
+namespace QuabeRa.Builder.UI.Controller
+{
+    partial class HelpFileController
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.HelpAction = new DevExpress.ExpressApp.Actions.SimpleAction(this.components);
+            // 
+            // HelpAction
+            // 
+            this.HelpAction.Caption = "Help";
+            this.HelpAction.Id = "HelpAction";
+            this.HelpAction.ImageName = "TigerHelp";
+            this.HelpAction.ToolTip = "Opens help pdf file.";
+            this.HelpAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.HelpAction_Execute);
+        }
+
+        #endregion
+
+        private DevExpress.ExpressApp.Actions.SimpleAction HelpAction;
+    }
+}
