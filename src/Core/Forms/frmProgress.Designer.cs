@@ -48,11 +48,11 @@ namespace QuabeRa.Builder.Core.Forms
             // 
             // frmProgress
             // 
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.ClientSize = new System.Drawing.Size(284, 64);
             this.ControlBox = false;
             this.Controls.Add(this.lblProgress);
             this.Controls.Add(this.barProgress);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmProgress";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
