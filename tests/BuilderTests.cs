@@ -67,6 +67,7 @@ namespace QuabeRa.Builder.Tests
         [Fact]
         public void ExportedLayoutImportsAsNewProject()
         {
+            CreateProject();
             Software software = CreateProject();
             string fileName = Path.GetTempFileName();
             Client.ExportSoftware(software, fileName);
