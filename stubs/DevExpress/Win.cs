@@ -111,6 +111,7 @@ namespace DevExpress.ExpressApp.Win
     {
         private readonly WinApplication application;
         private readonly ToolStrip toolbar = new ToolStrip();
+        private readonly ToolStripDropDownButton newButton = new ToolStripDropDownButton("New");
         private readonly Panel content = new Panel { Dock = DockStyle.Fill };
         private View listView;
 
@@ -125,6 +126,12 @@ namespace DevExpress.ExpressApp.Win
                 TreeNode node = navigation.Nodes.Add(group.Key);
                 foreach (XPClassInfo info in group)
                     node.Nodes.Add(CaptionHelper.GetClassCaption(info)).Tag = info.ClassType;
+            }
+            foreach (XPClassInfo info in application.Dictionary.Classes.Where(c => c.FindAttribute<CreatableItemAttribute>() != null))
+            {
+                Type created = info.ClassType;
+                newButton.DropDownItems.Add(CaptionHelper.GetClassCaption(info), null,
+                    new EventHandler((sender, e) => ShowDetail((XPObject)Activator.CreateInstance(created, new Session()))));
             }
             navigation.ExpandAll();
             navigation.AfterSelect += new TreeViewEventHandler((sender, e) => ShowList(e.Node.Tag as Type));
@@ -143,13 +150,6 @@ namespace DevExpress.ExpressApp.Win
             content.Controls.Clear();
             content.Controls.Add(listView.Control);
             toolbar.Items.Clear();
-            ToolStripDropDownButton newButton = new ToolStripDropDownButton("New");
-            foreach (XPClassInfo info in application.Dictionary.Classes.Where(c => c.FindAttribute<CreatableItemAttribute>() != null))
-            {
-                Type created = info.ClassType;
-                newButton.DropDownItems.Add(CaptionHelper.GetClassCaption(info), null,
-                    new EventHandler((sender, e) => ShowDetail((XPObject)Activator.CreateInstance(created, new Session()))));
-            }
             toolbar.Items.Add(newButton);
             listView.AddButtons(toolbar);
         }
