@@ -4,6 +4,7 @@ using System.IO.Compression;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.ExpressApp;
@@ -27,6 +28,15 @@ namespace QuabeRa.Builder.Tests
     public class BuilderTests
     {
         #region Helpers
+        /// <summary>
+        /// Starts the timers' scheduler before the runner's end: Mono aborts when the runner's
+        /// first timer is made while the process shuts down.
+        /// </summary>
+        static BuilderTests()
+        {
+            Task.Delay(1).Wait();
+        }
+
         /// <summary>
         /// The host set up with the builder's module, as Program starts it.
         /// </summary>
@@ -106,6 +116,30 @@ namespace QuabeRa.Builder.Tests
                 using (Stream layout = setup.GetEntry(software.Oid + "/Software.tly").Open())
                     Assert.Equal(new[] { "BO", "Browser" }, XElement.Load(layout).Elements().Select(e => e.Name.LocalName).OrderBy(n => n));
             }
+        }
+
+        [Fact]
+        public void CreateSetupShowsAFailedUpdateAndWritesNoArchive()
+        {
+            Software software = CreateProject();
+            new StaticText(new Session()) { Software = software, Name = "Note", Text = "Pasted\vline" };
+            View view = SetupApplication().CreateView(ViewType.DetailView, typeof(Software), software);
+            bool shown = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += new EventHandler((sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Error Building Installation");
+                if (box != null)
+                {
+                    shown = true;
+                    box.Close();
+                }
+            });
+            timer.Start();
+            view.Actions.Single(a => a.Id == "SetupBuildAction").DoExecute(view.CurrentObject);
+            timer.Dispose();
+            Assert.True(shown);
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, software.Oid + ".zip")));
         }
 
         [Fact]

@@ -42,6 +42,11 @@ namespace QuabeRa.Builder.UI.Controller
         /// Path of the directory.
         /// </summary>
         private string directoryPath;
+
+        /// <summary>
+        /// Error of the last software update, null when it succeeded.
+        /// </summary>
+        private Exception updateError;
         #endregion
 
         #region Instantiation
@@ -57,9 +62,10 @@ namespace QuabeRa.Builder.UI.Controller
             worker.RunWorkerCompleted +=new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
         }
 
-        //Closes progress bar
+        //Keeps the update's error and closes progress bar
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            updateError = e.Error;
             this.progress.Close();
         }
 
@@ -95,7 +101,7 @@ namespace QuabeRa.Builder.UI.Controller
                     , MessageBoxButtons.YesNo);
                 }
                 // UpdateSoftware blocks on the progress dialog until the worker finishes, so the
-                // setup below is only built once the update has completed.
+                // setup below is only built once the update has completed; a failed update throws.
                 if (result == DialogResult.Yes)
                     UpdateSoftware();
 
@@ -104,8 +110,8 @@ namespace QuabeRa.Builder.UI.Controller
             }
             catch (Exception ex)
             {
-                // Exceptions thrown on this thread, during the prompt or the setup build, are
-                // shown with their full text and end the action without rethrowing.
+                // Exceptions thrown on this thread, during the prompt, the update or the setup build,
+                // are shown with their full text and end the action without rethrowing.
                 XtraMessageBox.Show(ex.ToString(), "Error Building Installation");
             }
         }
@@ -118,6 +124,8 @@ namespace QuabeRa.Builder.UI.Controller
             this.ObjectSpace.Refresh();
             this.worker.RunWorkerAsync();
             this.progress.ShowDialog();
+            if (updateError != null)
+                throw new Exception("The software update failed.", updateError);
         }
         #endregion
     }

@@ -5,6 +5,7 @@ using QuabeRa.Builder.Core.BusinessObjects;
 using QuabeRa.Builder.Core;
 using QuabeRa.Builder.Core.Forms;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace QuabeRa.Builder.UI.Controller
 {
@@ -26,10 +27,12 @@ namespace QuabeRa.Builder.UI.Controller
             background.RunWorkerCompleted += new RunWorkerCompletedEventHandler(background_RunWorkerCompleted);
         }
 
-        //Closes form
+        //Closes form and shows the export's error, if any
         void background_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progress.Close();
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.ToString(), "Error Exporting Layout");
         }
 
         //Exports software file.

@@ -5,6 +5,7 @@ using QuabeRa.Builder.Core;
 using QuabeRa.Builder.Core.Forms;
 using System.Windows.Forms;
 using QuabeRa.Builder.Core.BusinessObjects;
+using DevExpress.XtraEditors;
 
 namespace QuabeRa.Builder.UI.Controller
 {
@@ -29,13 +30,15 @@ namespace QuabeRa.Builder.UI.Controller
             background.RunWorkerCompleted +=new RunWorkerCompletedEventHandler(background_RunWorkerCompleted);
         }
 
-        //Refreshes the view and closes progress form.
+        //Refreshes the view, closes progress form and shows the import's error, if any.
         void background_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread after the import, so the list view picks up the projects the
             // import created.
             View.ObjectSpace.Refresh();
             progress.Close();
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.ToString(), "Error Importing Layout");
         }
 
         //Imports software from reading layout.

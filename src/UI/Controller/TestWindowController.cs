@@ -6,6 +6,7 @@ using QuabeRa.Builder.Core;
 using QuabeRa.Builder.Core.Forms;
 using System.Windows.Forms;
 using System.Diagnostics;
+using DevExpress.XtraEditors;
 
 namespace QuabeRa.Builder.UI.Controller
 {
@@ -29,6 +30,8 @@ namespace QuabeRa.Builder.UI.Controller
         private void testBackground_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progress.Close();
+            if (e.Error != null)
+                XtraMessageBox.Show(e.Error.ToString(), "Error Running Software");
         }
 
         private void testBackground_ProgressChanged(object sender, ProgressChangedEventArgs e)
