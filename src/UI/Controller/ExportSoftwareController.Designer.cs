@@ -39,7 +39,7 @@ namespace QuabeRa.Builder.UI.Controller
             this.ExportLayoutAction.TargetObjectType = typeof(QuabeRa.Builder.Core.BusinessObjects.Software);
             this.ExportLayoutAction.TargetViewType = DevExpress.ExpressApp.ViewType.DetailView;
             this.ExportLayoutAction.ToolTip = "Save your software for other Software Builder users.";
-            this.ExportLayoutAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.simpleAction1_Execute);
+            this.ExportLayoutAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ExportLayoutAction_Execute);
             // 
             // ExportSoftwareController
             // 

@@ -44,7 +44,7 @@ namespace QuabeRa.Builder.UI.Controller
         }
 
         //Executes save dialog, checks user selection, initializes background thread.
-        private void simpleAction1_Execute(object sender, SimpleActionExecuteEventArgs e)
+        private void ExportLayoutAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
             saveFile.DefaultExt = ".tly";
             saveFile.Filter = "TSB Layout|*.tly";
