@@ -30,17 +30,17 @@ namespace QuabeRa.Builder.UI.Controller
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ImportLayoutList = new DevExpress.ExpressApp.Actions.SimpleAction(this.components);
+            this.ImportLayoutAction = new DevExpress.ExpressApp.Actions.SimpleAction(this.components);
             // 
             // ImportLayoutAction
             // 
-            this.ImportLayoutList.Caption = "Import Layout";
-            this.ImportLayoutList.Id = "ImportLayoutAction";
-            this.ImportLayoutList.ImageName = "TigerImport";
-            this.ImportLayoutList.TargetObjectType = typeof(QuabeRa.Builder.Core.BusinessObjects.Software);
-            this.ImportLayoutList.TargetViewType = ViewType.ListView;
-            this.ImportLayoutList.ToolTip = "Imports software layouts.";
-            this.ImportLayoutList.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ImportLayoutList_Execute);
+            this.ImportLayoutAction.Caption = "Import Layout";
+            this.ImportLayoutAction.Id = "ImportLayoutAction";
+            this.ImportLayoutAction.ImageName = "TigerImport";
+            this.ImportLayoutAction.TargetObjectType = typeof(QuabeRa.Builder.Core.BusinessObjects.Software);
+            this.ImportLayoutAction.TargetViewType = ViewType.ListView;
+            this.ImportLayoutAction.ToolTip = "Imports software layouts.";
+            this.ImportLayoutAction.Execute += new DevExpress.ExpressApp.Actions.SimpleActionExecuteEventHandler(this.ImportLayoutAction_Execute);
             // 
             // ImportSoftwareController
             // 
@@ -50,6 +50,6 @@ namespace QuabeRa.Builder.UI.Controller
 
         }
 
-        private DevExpress.ExpressApp.Actions.SimpleAction ImportLayoutList;
+        private DevExpress.ExpressApp.Actions.SimpleAction ImportLayoutAction;
     }
 }

@@ -55,7 +55,7 @@ namespace QuabeRa.Builder.UI.Controller
         /// Opens up user and allows them to select and import a layout file and
         /// initilizes background thread for importing process.
         /// </summary>
-        private void ImportLayoutList_Execute(object sender, SimpleActionExecuteEventArgs e)
+        private void ImportLayoutAction_Execute(object sender, SimpleActionExecuteEventArgs e)
         {
             // The dialog object is reused across executions. It keeps the last chosen file, which
             // is why the extension and filter are set each time.
